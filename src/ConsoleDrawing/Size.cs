@@ -1,0 +1,17 @@
+namespace ConsoleDrawing
+{
+    /// <summary>
+    /// Struktura obsahující šířku a výšku
+    /// </summary>
+    public struct Size
+    {
+        public int width;
+        public int height;
+
+        public Size(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+        }
+    }
+}
