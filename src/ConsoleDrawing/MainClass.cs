@@ -7,7 +7,7 @@ namespace ConsoleDrawing
 {
 	class MainClass
 	{
-		public static ConsoleHandler bufferHandler= new ConsoleHandler();
+		public static ConsoleHandler bufferHandler;
 		static bool readyToQuit= false;
 		
 		public static void Main()
@@ -30,6 +30,7 @@ namespace ConsoleDrawing
 		static void SetPreferences()
 		{
 			Console.WriteLine(Console.BufferHeight);
+			bufferHandler= new ConsoleHandler();
 			CommandGetter.Quit += Quit;
 		}
 		
