@@ -19,6 +19,9 @@ namespace ConsoleDrawing.Testing
 			
 			line= new AbsoluteLine(new RelativeCoordinates(0.5, 0.5, 1, 1), new Size(9, 5));
 			Assert.AreEqual(GetSegments(2, 2, 1), line.lineSegments);
+			
+			line= new AbsoluteLine(new RelativeCoordinates(0, 0, 1, 1), new Size(11, 3));
+			Assert.AreEqual(GetSegments(4, 4, 3), line.lineSegments);
 		}
 		
 		private Queue<int> GetSegments(params int[] values)

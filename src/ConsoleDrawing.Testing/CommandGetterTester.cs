@@ -47,8 +47,9 @@ namespace ConsoleDrawing.Testing
 		[Test()]
 		public void TestRectangle()
 		{
+			CommandGetter.InputCommand("s +");
 			CommandGetter.InputCommand("r 0 0 1 1");
-			Assert.AreEqual(new string[] { "XXX", "X X", "XXX" }, Export(3, 3));
+			Assert.AreEqual(new string[] { "+++", "+ +", "+++" }, Export(3, 3));
 		}
 		
 		[Test()]

@@ -1,6 +1,7 @@
 using ConsoleDrawing.CommandExecuting;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ConsoleDrawing.Buffering
 {
@@ -78,7 +79,8 @@ namespace ConsoleDrawing.Buffering
 			}
 			while (segmentsSum < lineArea.longSide);
 			
-			segmentsSum= segmentsSum - lineSegments.Dequeue();
+			segmentsSum= segmentsSum - lineSegments.Last();
+			lineSegments= new Queue<int>(lineSegments.Take(lineSegments.Count - 1));
 			lineSegments.Enqueue(lineArea.longSide - segmentsSum);
 		}
 	}

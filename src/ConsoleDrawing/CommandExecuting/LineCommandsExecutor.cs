@@ -102,10 +102,10 @@ namespace ConsoleDrawing.CommandExecuting
 			double h= relative.endY - relative.startY;
 			
 			RelativeCoordinates[] lines= new RelativeCoordinates[4];
-			lines[0]= new RelativeCoordinates(x1, y1, x1+w, y1);
-			lines[1]= new RelativeCoordinates(x1, y1, x1, y1+h);
-			lines[2]= new RelativeCoordinates(x1+w, y1, x1+w, y1+h);
-			lines[3]= new RelativeCoordinates(x1, y1+h, x1+w, y1+h);
+			lines[0]= new RelativeCoordinates(x1, y1, x1+w, y1, currentSymbol);
+			lines[1]= new RelativeCoordinates(x1, y1, x1, y1+h, currentSymbol);
+			lines[2]= new RelativeCoordinates(x1+w, y1, x1+w, y1+h, currentSymbol);
+			lines[3]= new RelativeCoordinates(x1, y1+h, x1+w, y1+h, currentSymbol);
 			
 			return lines;
 		}
