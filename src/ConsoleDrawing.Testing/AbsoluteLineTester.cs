@@ -26,8 +26,7 @@ namespace ConsoleDrawing.Testing
 		
 		private Queue<int> GetSegments(params int[] values)
 		{
-			Queue<int> segments= new Queue<int>(values);
-			return segments;
+			return new Queue<int>(values);
 		}
 	}
 }

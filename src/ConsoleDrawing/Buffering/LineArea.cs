@@ -16,7 +16,7 @@ namespace ConsoleDrawing.Buffering
 			longSide= Math.Max(xAbsoluteSize, yAbsoluteSize);
 			shortSide= Math.Min(xAbsoluteSize, yAbsoluteSize);
 			
-			ratio= (double)longSide / (double)shortSide;
+			ratio= (double)longSide / shortSide;
 		}
 	}
 }
