@@ -45,7 +45,7 @@ namespace ConsoleDrawing.Buffering
 			
 			if (lineArea.ratio == lineArea.longSide)
 			{
-				CountSegmentsForHorizontalLine(lineArea);
+				CountSegmentsForHorizontalOrVerticalLine(lineArea);
 			}
 			else
 			{
@@ -56,7 +56,7 @@ namespace ConsoleDrawing.Buffering
 		/// <summary>
 		/// Spočítá délky jednotlivých úseků vodorovné či svislé přímky.
 		/// </summary>
-		private void CountSegmentsForHorizontalLine(LineArea lineArea)
+		private void CountSegmentsForHorizontalOrVerticalLine(LineArea lineArea)
 		{
 			lineSegments.Enqueue(lineArea.longSide);
 		}
